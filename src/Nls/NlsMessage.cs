@@ -17,12 +17,12 @@ namespace Agilent.B1500.Nls
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		/// <param name="key">Key of the message text</param>
+		/// <param name="key">Key of the message text, which stands as the text where the resource has none</param>
 		/// <param name="args">Arguments formatted into the message text</param>
 		public NlsMessage(string key, params object[] args)
 		{
 			this.text = string.Format(CultureInfo.CurrentCulture,
-				resources.GetString(key, CultureInfo.CurrentUICulture), args);
+				resources.GetString(key, CultureInfo.CurrentUICulture) ?? key, args);
 		}
 
 		/// <summary>

@@ -39,6 +39,12 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface.Tests
 		}
 
 		[Fact]
+		public void ExceptionWithoutItsOwnTextIsNamedByItsClass()
+		{
+			Assert.Equal("NlsException", new Agilent.B1500.Nls.NlsException().Message);
+		}
+
+		[Fact]
 		public void WrappedExceptionIsKeptAsInnerException()
 		{
 			SystemException cause = new FormatException();
