@@ -8,7 +8,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
     /// One read step and the names its results are stored under. Every field is kept non-null, so
     /// readers never need null checks.
     /// </summary>
-    [global::System.Serializable]
+    [Serializable]
     public class ReadOperation : GpibOperation
     {
         //
@@ -83,7 +83,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties Count
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string Count
         {
             get
@@ -112,7 +112,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties CountByVal
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public int CountByVal
         {
             get
@@ -184,7 +184,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties Delimiter
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string Delimiter
         {
             get
@@ -200,7 +200,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties ReadCountOutput
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string ReadCountOutput
         {
             get
@@ -216,7 +216,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties ReadStringOutput
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string ReadStringOutput
         {
             get
@@ -232,7 +232,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties StringTerminatedOutput
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string StringTerminatedOutput
         {
             get
@@ -248,7 +248,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties ReadValueOutput
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string ReadValueOutput
         {
             get
@@ -264,7 +264,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties ReadValuesOutput
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string ReadValuesOutput
         {
             get
@@ -280,7 +280,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties ValueCountOutput
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string ValueCountOutput
         {
             get
@@ -296,7 +296,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties PrefixStringOutput
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string PrefixStringOutput
         {
             get
@@ -312,7 +312,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties PostfixStringOutput
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string PostfixStringOutput
         {
             get
@@ -380,7 +380,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         /// Plain public fields, so XmlSerializer writes every value. Nulls pass through unchanged
         /// here and are normalised only when the set is applied.
         /// </summary>
-        [global::System.Serializable]
+        [Serializable]
         public class ReadOperationSet
         {
             public string Count;

@@ -6,7 +6,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
     /// <summary>
     /// Step that reads the instrument status byte into the variable named by StatusByteOutput.
     /// </summary>
-    [global::System.Serializable]
+    [Serializable]
     public class ReadStatusByteOperation : GpibOperation
     {
         //
@@ -49,7 +49,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties StatusByteOutput
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string StatusByteOutput
         {
             get
@@ -114,7 +114,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         /// <summary>
         /// Public field so that XmlSerializer writes and reads it.
         /// </summary>
-        [global::System.Serializable]
+        [Serializable]
         public class ReadStatusByteOperationSet
         {
             public string StatusByteOutput;

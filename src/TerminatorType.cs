@@ -5,8 +5,8 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
     /// <summary>
     /// Flags enum: the EOI line can be combined with a character terminator.
     /// </summary>
-    [global::System.Flags]
-    [global::System.Serializable]
+    [Flags]
+    [Serializable]
     public enum TerminatorType
     {
         None = 0,

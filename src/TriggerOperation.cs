@@ -5,7 +5,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
     /// <summary>
     /// Trigger step with no settings of its own. All state lives in the base class.
     /// </summary>
-    [global::System.Serializable]
+    [Serializable]
     public class TriggerOperation : GpibOperation
     {
         //

@@ -8,7 +8,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
     /// <summary>
     /// Write step: a command string together with an ordered list of parameters.
     /// </summary>
-    [global::System.Serializable]
+    [Serializable]
     public class WriteOperation : GpibOperation
     {
         //
@@ -66,7 +66,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties WriteString
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public string WriteString
         {
             get
@@ -82,7 +82,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         //
         // Properties WriteParameters
         //
-        [XmlIgnoreAttribute()]
+        [XmlIgnore]
         public StringCollection WriteParameters
         {
             // No setter. Callers change the parameters through the returned collection, which is
@@ -151,7 +151,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         /// Serializable mirror of the write step. The array form lets XmlSerializer write the
         /// parameters as elements.
         /// </summary>
-        [global::System.Serializable]
+        [Serializable]
         public class WriteOperationSet
         {
             public string WriteString; // not XmlIgnore
