@@ -135,7 +135,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
             {
                 // A negative count parses correctly but is rejected here, so callers only ever see
                 // 0 or more.
-                throw new System.InvalidOperationException();
+                throw new InvalidOperationException();
             }
             return val;
         }
@@ -147,7 +147,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
                 this.setCount(count.ToString());
                 return;
             }
-            throw new System.ArgumentOutOfRangeException();
+            throw new ArgumentOutOfRangeException();
         }
         int toInt(string valString)
         {
@@ -156,27 +156,27 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
             {
                 // Parsing as a double with the invariant culture accepts "1e3" and "12.7" on any
                 // machine locale. The fraction is truncated, so "12.7" gives 12.
-                double dVal = double.Parse(valString, global::System.Globalization.CultureInfo.InvariantCulture);
+                double dVal = double.Parse(valString, CultureInfo.InvariantCulture);
                 // Range check before the cast, because casting an out-of-range double to int does
                 // not throw.
-                if (dVal >= -2147483648 && dVal <= 2147483647)
+                if (dVal >= int.MinValue && dVal <= int.MaxValue)
                 {
                     ret = (int)dVal;
                 }
                 else
                 {
-                    throw new System.OverflowException();
+                    throw new OverflowException();
                 }
             }
-            catch (System.FormatException exp)
+            catch (FormatException exp)
             {
                 // Both parse failures surface as InvalidOperationException with the parse error as
                 // the inner exception.
-                throw new System.InvalidOperationException(string.Empty, exp);
+                throw new InvalidOperationException(string.Empty, exp);
             }
-            catch (System.OverflowException exp)
+            catch (OverflowException exp)
             {
-                throw new System.InvalidOperationException(string.Empty, exp);
+                throw new InvalidOperationException(string.Empty, exp);
             }
             return ret;
         }
