@@ -353,7 +353,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
                 double val_double = double.Parse(valString, CultureInfo.InvariantCulture);
                 // The range check comes before the cast, because a double above int.MaxValue would
                 // not cast to a meaningful int.
-                if ((val_double >= (double)(int.MinValue)) && (val_double <= (double)(int.MaxValue)))
+                if ((val_double >= int.MinValue) && (val_double <= int.MaxValue))
                 {
                     val = (int)val_double;
                 }

@@ -256,7 +256,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
 				double val_double = double.Parse(valString, CultureInfo.InvariantCulture);
 				// The range is checked before the cast, because casting an out-of-range double to
 				// int gives an unspecified result instead of throwing.
-				if ((val_double >= (double)(int.MinValue)) && (val_double <= (double)(int.MaxValue)))
+				if ((val_double >= int.MinValue) && (val_double <= int.MaxValue))
 				{
                     val = (int)val_double;
 				}
