@@ -16,10 +16,10 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
         /// <summary>
         /// Value 3, which is LF together with EOI.
         /// </summary>
-        LFandEOI = TerminatorType.LF | TerminatorType.EOI,
+        LFandEOI = LF | EOI,
         /// <summary>
         /// Value 5, which is CRLF together with EOI.
         /// </summary>
-        CRLFandEOI = TerminatorType.CRLF | TerminatorType.EOI,
+        CRLFandEOI = CRLF | EOI,
     }
 }
