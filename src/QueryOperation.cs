@@ -188,7 +188,7 @@ namespace Agilent.B1500.GpibInterface.ServiceInterface
 			{
 				// An empty or null count is stored as "0", so the getters never see an empty
 				// string.
-				this.count = 0.ToString();
+				this.count = "0";
 			}
 		}
 
